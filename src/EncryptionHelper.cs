@@ -8,9 +8,9 @@ using System.IO;
 
 namespace EAManager
 {
-    internal static class EncryptionHelper
+    public static class EncryptionHelper
     {
-        internal static byte[] GetHashKey(string whiteKey, string blackKey)
+        public static byte[] GetHashKey(string whiteKey, string blackKey)
         {
             System.Text.UTF8Encoding encoding = new System.Text.UTF8Encoding();
             byte[] blackKeyBytes = encoding.GetBytes(blackKey);
@@ -21,7 +21,7 @@ namespace EAManager
             return saltGenerator.GetBytes(16); 
         }
 
-        internal static object DecryptObject(object obj, string whiteKey, string blackKey)
+        public static object DecryptObject(object obj, string whiteKey, string blackKey)
         {
             byte[] key = GetHashKey(whiteKey, blackKey);
             // Check if it is String or not
@@ -72,7 +72,7 @@ namespace EAManager
             return obj;
         }
 
-        internal static string Decrypt(byte[] key, string encryptedString)
+        public static string Decrypt(byte[] key, string encryptedString)
         {
             string plaintext = "";
             //get a AES symetric crypto provider
@@ -109,7 +109,7 @@ namespace EAManager
             return plaintext;
         }
 
-        internal static object EncryptObject(object obj, string whiteKey, string blackKey)
+        public static object EncryptObject(object obj, string whiteKey, string blackKey)
         {
             byte[] key = GetHashKey(whiteKey, blackKey);
             // Check if it is String or not
@@ -160,7 +160,7 @@ namespace EAManager
             return obj;
         }
 
-        internal static string Encrypt(byte[] key, string dataToEncrypt)
+        public static string Encrypt(byte[] key, string dataToEncrypt)
         {
             //get a AES symetric crypto provider
             AesManaged aes = new AesManaged();
