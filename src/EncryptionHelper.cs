@@ -33,7 +33,7 @@ namespace EAManager
             else
             {
                 // Get Propwerties
-                System.Reflection.PropertyInfo[] propertyInfo = obj.GetType().GetProperties();
+                System.Reflection.PropertyInfo[] propertyInfo = obj.GetType().GetProperties().Where(p => p.GetIndexParameters().Length == 0).ToArray();
                 object datum = null;
                 foreach (System.Reflection.PropertyInfo property in propertyInfo)
                 {
@@ -47,7 +47,7 @@ namespace EAManager
                             property.SetValue(obj, EncryptionHelper.Decrypt(key, temp), null);
                         }
                     }
-                    else if (property.PropertyType == typeof(Dictionary<string, string>))
+                    else if (property.PropertyType == typeof(Dictionary<string, string>) && property.GetValue(obj, null) != null)
                     {
                         Dictionary<string, string> dict = obj.GetType().GetProperty(property.Name, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance).GetValue(obj, null) as Dictionary<string, string>;
                         Dictionary<string, string> updatedDict = new Dictionary<string, string>();
@@ -57,7 +57,7 @@ namespace EAManager
                         }
                         property.SetValue(obj, updatedDict, null);
                     }
-                    else if (property.PropertyType != null)
+                    else if (!property.PropertyType.IsValueType)
                     {
                         datum = obj.GetType().GetProperty(property.Name, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance).GetValue(obj, null);
                         // Call encryption on child object
@@ -121,7 +121,7 @@ namespace EAManager
             else
             {
                 // Get Propwerties
-                System.Reflection.PropertyInfo[] propertyInfo = obj.GetType().GetProperties();
+                System.Reflection.PropertyInfo[] propertyInfo = obj.GetType().GetProperties().Where(p => p.GetIndexParameters().Length == 0).ToArray();
                 object datum = null;
                 foreach (System.Reflection.PropertyInfo property in propertyInfo)
                 {
@@ -135,7 +135,7 @@ namespace EAManager
                             property.SetValue(obj, EncryptionHelper.Encrypt(key, temp), null);
                         }
                     }
-                    else if (property.PropertyType == typeof(Dictionary<string, string>))
+                    else if (property.PropertyType == typeof(Dictionary<string, string>) && property.GetValue(obj, null) != null)
                     {
                         Dictionary<string, string> dict = obj.GetType().GetProperty(property.Name, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance).GetValue(obj, null) as Dictionary<string,string>;
                         Dictionary<string, string> updatedDict = new Dictionary<string, string>();
@@ -145,7 +145,7 @@ namespace EAManager
                         }
                         property.SetValue(obj, updatedDict, null);
                     }
-                    else if (property.PropertyType != null)
+                    else if (!property.PropertyType.IsValueType)
                     {
                         datum = obj.GetType().GetProperty(property.Name, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance).GetValue(obj, null);
                         // Call encryption on child object

@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using EAManager.WebServiceReference;
 using Xunit;
 
@@ -32,6 +34,15 @@ namespace EAManager.Tests
             Assert.Equal("Broker-Demo", account.AccountServer);
             Assert.Equal("USD", account.AccountCurrency);
             Assert.Equal(100, account.AccountLeverage);
+
+            DayStatistics day = new DayStatistics { UserName = "alice", TradeDate = new DateTime(2026, 12, 10) };
+            TradeStatistics trade = new TradeStatistics { EAName = "Scalper", OrderList = new List<OrderStatistics> { new OrderStatistics { TradeSymbol = "EURUSD" } } };
+            EncryptionHelper.DecryptObject(EncryptionHelper.EncryptObject(day, WhiteKey, BlackKey), WhiteKey, BlackKey);
+            EncryptionHelper.DecryptObject(EncryptionHelper.EncryptObject(trade, WhiteKey, BlackKey), WhiteKey, BlackKey);
+            Assert.Equal("alice", day.UserName);
+            Assert.Equal(new DateTime(2026, 12, 10), day.TradeDate);
+            Assert.Equal("Scalper", trade.EAName);
+            Assert.Equal("EURUSD", trade.OrderList[0].TradeSymbol);
         }
 
         [Fact]
