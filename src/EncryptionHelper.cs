@@ -32,7 +32,7 @@ namespace EAManager
             }
             else
             {
-                // Get Propwerties
+                // Get Properties
                 System.Reflection.PropertyInfo[] propertyInfo = obj.GetType().GetProperties().Where(p => p.GetIndexParameters().Length == 0).ToArray();
                 object datum = null;
                 foreach (System.Reflection.PropertyInfo property in propertyInfo)
@@ -60,7 +60,7 @@ namespace EAManager
                     else if (!property.PropertyType.IsValueType)
                     {
                         datum = obj.GetType().GetProperty(property.Name, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance).GetValue(obj, null);
-                        // Call encryption on child object
+                        // Call decryption on child object
                         if (datum != null)
                         {
                             EncryptionHelper.DecryptObject(datum, whiteKey, blackKey);
@@ -75,7 +75,7 @@ namespace EAManager
         public static string Decrypt(byte[] key, string encryptedString)
         {
             string plaintext = "";
-            //get a AES symetric crypto provider
+            //get a AES symmetric crypto provider
             AesManaged aes = new AesManaged();
 
             byte[] dataToDecrypt = Convert.FromBase64String(encryptedString);
@@ -83,10 +83,8 @@ namespace EAManager
             aes.Key = key;
             aes.IV = key;
 
-            //setup the stream used for decrypting our data
-            MemoryStream ms = null;
             //setup our stream used to hold the decrypted data
-            ms = new MemoryStream();
+            MemoryStream ms = new MemoryStream();
 
             CryptoStream cs = new CryptoStream(ms, aes.CreateDecryptor(), CryptoStreamMode.Write);
             //decrypt the data
@@ -120,7 +118,7 @@ namespace EAManager
             }
             else
             {
-                // Get Propwerties
+                // Get Properties
                 System.Reflection.PropertyInfo[] propertyInfo = obj.GetType().GetProperties().Where(p => p.GetIndexParameters().Length == 0).ToArray();
                 object datum = null;
                 foreach (System.Reflection.PropertyInfo property in propertyInfo)
@@ -162,7 +160,7 @@ namespace EAManager
 
         public static string Encrypt(byte[] key, string dataToEncrypt)
         {
-            //get a AES symetric crypto provider
+            //get a AES symmetric crypto provider
             AesManaged aes = new AesManaged();
 
             aes.Key = key;
